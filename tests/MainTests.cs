@@ -104,11 +104,17 @@ namespace TXTCombine.Tests
             return Queue.Items[index].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
         }
 
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         /// <summary>
-        /// 在文件对话框里输入文件名并点“打开”
+        /// 在文件对话框里先点左侧的“Personal”（上次的目录可能已被删除），再输入文件名并点“打开”
         /// </summary>
         private static void TypeFileName(Form dialog, string path)
         {
+            Click(dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).First(c => c.Text == "Personal"));
             dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
         }

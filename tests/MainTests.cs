@@ -185,11 +185,11 @@ namespace TXTCombine.Tests
             Drop(MakeFile("a.txt", "a"));
             Drop(MakeFile("b.txt", "b"));
 
-            Assert.Single(Answer(Tool("tsbDeleteFile"), f => f.DialogResult = DialogResult.OK));
+            Assert.Equal(new[] { "提示" }, Answer(Tool("tsbDeleteFile"), f => f.DialogResult = DialogResult.OK));
             Assert.Equal(2, Queue.Items.Count);
 
             Queue.Items[0].Selected = true;
-            Assert.Single(Answer(Menu("tsmiDeleteFile"), f => f.DialogResult = DialogResult.OK));
+            Assert.Equal(new[] { "提示" }, Answer(Menu("tsmiDeleteFile"), f => f.DialogResult = DialogResult.OK));
             Assert.Single(Queue.Items);
             Assert.Equal(new[] { "1", "b.txt" }, Row(0).Take(2));
         }

@@ -59,8 +59,15 @@ namespace TXTCombine.Tests
         private void Drop(string path)
         {
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { path });
-            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Queue, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All) });
+            Raise(Queue, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+        }
+
+        /// <summary>
+        /// 调用控件受保护的 On 事件方法，如同用户的操作
+        /// </summary>
+        private static void Raise(Control control, string handler, EventArgs e)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
         /// <summary>
@@ -104,17 +111,12 @@ namespace TXTCombine.Tests
             return Queue.Items[index].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
         }
 
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
         /// <summary>
         /// 在文件对话框里先点左侧的“Personal”（上次的目录可能已被删除），再输入文件名并点“打开”
         /// </summary>
         private static void TypeFileName(Form dialog, string path)
         {
-            Click(dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).First(c => c.Text == "Personal"));
+            Raise(dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).First(c => c.Text == "Personal"), "OnClick", EventArgs.Empty);
             dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
         }

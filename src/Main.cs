@@ -48,7 +48,7 @@ namespace TXTCombine
             bool b = false;
             for (int i = 0; i < listViewFile.Items.Count; i++)
             {
-                string str = listViewFile.Items[i].SubItems[1].Text;
+                string str = listViewFile.Items[i].SubItems[2].Text;
                 if (str.Equals(filename))
                 {
                     b = true;
@@ -276,20 +276,26 @@ namespace TXTCombine
             DateTime nowTime = DateTime.Now;
             try
             {
-                //不允许操作按钮
-                for (int i = 0; i < tsMainTool.Items.Count; i++)
+                //在界面线程上不允许操作按钮，并取出合并队列
+                ListViewItem[] items = null;
+                this.Invoke(new Action(() =>
                 {
-                    tsMainTool.Items[i].Enabled = false;
-                }
+                    for (int i = 0; i < tsMainTool.Items.Count; i++)
+                    {
+                        tsMainTool.Items[i].Enabled = false;
+                    }
 
-                tsbClearLog.Enabled = true;
+                    tsbClearLog.Enabled = true;
+                    items = new ListViewItem[listViewFile.Items.Count];
+                    listViewFile.Items.CopyTo(items, 0);
+                }));
 
                 List<string> totalList = new List<string>();
 
-                for (int i = 0; i < listViewFile.Items.Count; i++)
+                for (int i = 0; i < items.Length; i++)
                 {
-                    string fileName = listViewFile.Items[i].SubItems[1].Text;
-                    string filePath = listViewFile.Items[i].SubItems[2].Text;
+                    string fileName = items[i].SubItems[1].Text;
+                    string filePath = items[i].SubItems[2].Text;
 
                     UpdateListBoxLog("开始读取数据【" + fileName + "】：", LogStatus.Success);
                     int fileLineTotal = 0;
@@ -316,7 +322,7 @@ namespace TXTCombine
                 int totalLines = totalList.Count;
                 string newFileName = DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss-") + "行数" + totalLines + ".txt";
                 int jishu = Math.Max(1, totalLines / tspbFoot.Maximum);
-                tspbFoot.Value = 0;
+                this.Invoke(new Action(() => tspbFoot.Value = 0));
                 int re = 0;
 
                 using (StreamWriter sw = new StreamWriter(Application.StartupPath + "\\" + newFileName, true))
@@ -327,7 +333,7 @@ namespace TXTCombine
                         count++;
                         if (count % jishu == 0 && tspbFoot.Value < tspbFoot.Maximum)
                         {
-                            tspbFoot.Value += 1;
+                            this.Invoke(new Action(() => tspbFoot.Value += 1));
                         }
 
                         sw.WriteLine(s);
@@ -349,11 +355,14 @@ namespace TXTCombine
             finally
             {
                 //重新允许操作按钮
-                for (int i = 0; i < tsMainTool.Items.Count; i++)
+                this.Invoke(new Action(() =>
                 {
-                    tsMainTool.Items[i].Enabled = true;
-                }
-                tspbFoot.Value = 0;
+                    for (int i = 0; i < tsMainTool.Items.Count; i++)
+                    {
+                        tsMainTool.Items[i].Enabled = true;
+                    }
+                    tspbFoot.Value = 0;
+                }));
 
                 GC.Collect();//垃圾回收
             }
@@ -466,7 +475,7 @@ namespace TXTCombine
                         path = getAllFiles(path);
                         if (!path.Equals(""))
                         {
-                            string[] pathArray = path.Split(';');
+                            string[] pathArray = path.Split('|');
                             for (int i = 0; i < pathArray.Length; i++)
                             {
                                 AddFileInfo(pathArray[i]);
@@ -514,7 +523,7 @@ namespace TXTCombine
                     string fileType = System.IO.Path.GetExtension(file).ToLower(); //得到该文件的后缀名
                     if (fileType.Equals(".txt"))
                     {
-                        files.Append((files.Length == 0 ? "" : ";") + file); //文件名拼接在一起
+                        files.Append((files.Length == 0 ? "" : "|") + file); //文件名拼接在一起
                     }
                 }
                 string[] folders = System.IO.Directory.GetDirectories(path); //递归
@@ -523,7 +532,7 @@ namespace TXTCombine
                     string subStr = getAllFiles(folder);
                     if (!subStr.Equals(""))
                     {
-                        files.Append((files.Length == 0 ? "" : ";") + subStr);
+                        files.Append((files.Length == 0 ? "" : "|") + subStr);
                     }
                 }
             }
@@ -545,7 +554,7 @@ namespace TXTCombine
                 return;
             }
 
-            if (FileIsExist(filename))
+            if (FileIsExist(filePath))
             {
                 UpdateListBoxLog("【" + filename + "】：" + "已加入清单，错误", LogStatus.Error);
                 return;

@@ -163,6 +163,10 @@ namespace TXTCombine.Tests
             Drop(a);
             Assert.EndsWith("【a.txt】：已加入清单，错误", (string)Log.Items[0]);
             Assert.Equal(2, Queue.Items.Count);
+
+            string other = MakeFile(Path.Combine("other", "a.txt"), "1");
+            Drop(other);
+            Assert.Equal(new[] { "3", "a.txt", other, "1.00 B" }, Row(2));
         }
 
         [Fact]
@@ -212,6 +216,7 @@ namespace TXTCombine.Tests
         [Fact]
         public void CombineWritesTheNonEmptyLinesInQueueOrder()
         {
+            Control.CheckForIllegalCrossThreadCalls = true;
             Tool("tsbRun").PerformClick();
             Assert.EndsWith("请添加需要合并的文件", (string)Log.Items[0]);
 

@@ -435,21 +435,19 @@ namespace TXTCombine
         /// <summary>
         /// 计算文件大小
         /// </summary>
-        /// <param name="Size"></param>
+        /// <param name="size"></param>
         /// <returns></returns>
-        public static string CountSize(long Size)
+        public static string CountSize(long size)
         {
             string strSize = "";
-            long factSize = 0;
-            factSize = Size;
-            if (factSize < 1024.00)
-                strSize = factSize.ToString("F2") + " B";
-            else if (factSize >= 1024.00 && factSize < 1048576)
-                strSize = (factSize / 1024.00).ToString("F2") + " K";
-            else if (factSize >= 1048576 && factSize < 1073741824)
-                strSize = (factSize / 1024.00 / 1024.00).ToString("F2") + " M";
-            else if (factSize >= 1073741824)
-                strSize = (factSize / 1024.00 / 1024.00 / 1024.00).ToString("F2") + " G";
+            if (size < 1024.00)
+                strSize = size.ToString("F2") + " B";
+            else if (size >= 1024.00 && size < 1048576)
+                strSize = (size / 1024.00).ToString("F2") + " K";
+            else if (size >= 1048576 && size < 1073741824)
+                strSize = (size / 1024.00 / 1024.00).ToString("F2") + " M";
+            else if (size >= 1073741824)
+                strSize = (size / 1024.00 / 1024.00 / 1024.00).ToString("F2") + " G";
             return strSize;
         }
 

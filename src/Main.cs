@@ -41,15 +41,15 @@ namespace TXTCombine
         /// <summary>
         /// 文件是否已经添加
         /// </summary>
-        /// <param name="filename"></param>
+        /// <param name="filePath"></param>
         /// <returns></returns>
-        private bool FileIsExist(string filename)
+        private bool FileIsExist(string filePath)
         {
             bool b = false;
             for (int i = 0; i < listViewFile.Items.Count; i++)
             {
                 string str = listViewFile.Items[i].SubItems[2].Text;
-                if (str.Equals(filename))
+                if (str.Equals(filePath))
                 {
                     b = true;
                     break;

@@ -323,7 +323,6 @@ namespace TXTCombine
                 string newFileName = DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss-") + "行数" + totalLines + ".txt";
                 int jishu = Math.Max(1, totalLines / tspbFoot.Maximum);
                 this.Invoke(new Action(() => tspbFoot.Value = 0));
-                int re = 0;
 
                 using (StreamWriter sw = new StreamWriter(Application.StartupPath + "\\" + newFileName, true))
                 {

@@ -126,8 +126,8 @@ namespace TXTCombine
 
                 int totalLines = totalList.Count;
                 string newFileName = DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss-") + "行数" + totalLines + ".txt";
-                int jishu = Math.Max(1, totalLines / tspbFoot.Maximum);
-                int re = 0;
+                int linesPerStep = Math.Max(1, totalLines / tspbFoot.Maximum);
+                int progress = 0;
 
                 //写入文件
                 using (StreamWriter sw = new StreamWriter(Application.StartupPath + "\\" + newFileName, true))//导入的文件名称   true 表示追加
@@ -136,9 +136,9 @@ namespace TXTCombine
                     foreach (string s in totalList)
                     {
                         count++;
-                        if (count % jishu == 0 && re <= tspbFoot.Maximum)
+                        if (count % linesPerStep == 0 && progress <= tspbFoot.Maximum)
                         {
-                            bwCombine.ReportProgress(re++, "已写入" + count + "行，还剩" + (totalList.Count - count) + "行没导入");
+                            bwCombine.ReportProgress(progress++, "已写入" + count + "行，还剩" + (totalList.Count - count) + "行没导入");
                         }
 
                         sw.WriteLine(s);
@@ -321,7 +321,7 @@ namespace TXTCombine
 
                 int totalLines = totalList.Count;
                 string newFileName = DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss-") + "行数" + totalLines + ".txt";
-                int jishu = Math.Max(1, totalLines / tspbFoot.Maximum);
+                int linesPerStep = Math.Max(1, totalLines / tspbFoot.Maximum);
                 this.Invoke(new Action(() => tspbFoot.Value = 0));
 
                 using (StreamWriter sw = new StreamWriter(Application.StartupPath + "\\" + newFileName, true))
@@ -330,7 +330,7 @@ namespace TXTCombine
                     foreach (string s in totalList)
                     {
                         count++;
-                        if (count % jishu == 0 && tspbFoot.Value < tspbFoot.Maximum)
+                        if (count % linesPerStep == 0 && tspbFoot.Value < tspbFoot.Maximum)
                         {
                             this.Invoke(new Action(() => tspbFoot.Value += 1));
                         }
